@@ -1,3 +1,7 @@
+using System.Collections.Specialized;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json;
 using Xamarin.Forms;
 
 namespace LorveVo
@@ -26,6 +30,18 @@ namespace LorveVo
 
             if (sb.IsVisible)
                 sb.IsOpen = false;
+        }
+
+        /// <summary>
+        /// Posts the form fields to the account service's operation and reads its JSON answer.
+        /// </summary>
+        internal static Response Post(string baseUrl, string operation, NameValueCollection fields)
+        {
+            using (var client = new WebClient())
+            {
+                var answer = client.UploadValues(baseUrl + operation, "POST", fields);
+                return JsonConvert.DeserializeObject<Response>(Encoding.UTF8.GetString(answer));
+            }
         }
 
         internal static void DisplayMessage(SnackBar sb, string message, MessageType messageType)

@@ -110,10 +110,10 @@ namespace LorveVo
                             }
                             else
                             {
-                                WSHelper.DisplayMessage(SnackB, response.Message, WSHelper.MessageType.Error);
                                 // The entry is cleared on a rejected code so the next attempt
-                                // starts empty.
+                                // starts empty; clearing it hides the snack bar, so it comes first.
                                 SecurityCode.Text = string.Empty;
+                                WSHelper.DisplayMessage(SnackB, response.Message, WSHelper.MessageType.Error);
                             }
                         }
                         else

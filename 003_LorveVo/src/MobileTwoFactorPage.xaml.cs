@@ -107,12 +107,11 @@ namespace LorveVo
                             }
                             else
                             {
-                                WSHelper.DisplayMessage(SnackB, response.Message, WSHelper.MessageType.Error);
                                 // After a failed check the entry is cleared so a new code must be
                                 // typed. That edit also raises TextChanged, which clears the
-                                // snackbar, so this runs before nothing else that depends on the
-                                // message.
+                                // snackbar, so it comes before the message is shown.
                                 SecurityCode.Text = string.Empty;
+                                WSHelper.DisplayMessage(SnackB, response.Message, WSHelper.MessageType.Error);
                             }
                         }
                         else

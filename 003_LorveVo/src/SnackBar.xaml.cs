@@ -83,6 +83,9 @@ namespace LorveVo
         public async void Close()
         {
             await this.TranslateTo(0, 50, AnimationDuration);
+            // A message opened while the bar slid out (its slide-in cuts this one short) stays.
+            if (IsOpen)
+                return;
             Message = string.Empty;
             // Resetting IsOpen to false here is already its value when Close came from
             // IsOpenChanged, so the callback does not fire again.

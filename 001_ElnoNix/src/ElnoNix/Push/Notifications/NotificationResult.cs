@@ -1,0 +1,34 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace ElnoNix.Push.Notifications {
+	/// <summary>
+	/// A notification provider's result: the notification to post, or none.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/elnonix/push/notifications/NotificationResult", DoNotGenerateAcw=true)]
+	public class NotificationResult : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/push/notifications/NotificationResult", typeof (NotificationResult));
+
+		internal static IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected NotificationResult (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+	}
+}

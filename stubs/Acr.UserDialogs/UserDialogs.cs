@@ -1,5 +1,5 @@
 // Stand-in for Acr.UserDialogs (not served here): only the loading dialog that the pages open,
-// shown as "Loading" until it is disposed.
+// shown as "(Loading)" on the text screen as it opens.
 using System;
 
 namespace Acr.UserDialogs
@@ -14,7 +14,6 @@ namespace Acr.UserDialogs
 
     public interface IProgressDialog : IDisposable
     {
-        string Title { get; }
     }
 
     public interface IUserDialogs
@@ -28,36 +27,22 @@ namespace Acr.UserDialogs
     }
 
     /// <summary>
-    /// The dialogs of the text screen: the open loading dialog is the one its screen shows.
+    /// The dialogs of the text screen: a loading dialog prints its title as it opens; the page
+    /// printed after the command is the one left once it was disposed.
     /// </summary>
     public class ScreenDialogs : IUserDialogs
     {
-        public IProgressDialog Showing { get; private set; }
-
         public IProgressDialog Loading(string title = null, Action onCancel = null, string cancelText = null, bool show = true, MaskType? maskType = null)
         {
-            var dialog = new ProgressDialog(this, title);
             if (show)
-                Showing = dialog;
-            return dialog;
+                Console.WriteLine("(" + title + ")");
+            return new ProgressDialog();
         }
 
         class ProgressDialog : IProgressDialog
         {
-            readonly ScreenDialogs owner;
-
-            public ProgressDialog(ScreenDialogs owner, string title)
-            {
-                this.owner = owner;
-                Title = title;
-            }
-
-            public string Title { get; }
-
             public void Dispose()
             {
-                if (owner.Showing == this)
-                    owner.Showing = null;
             }
         }
     }

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Threading;
 using Xunit;
 
@@ -82,19 +80,9 @@ namespace LorveVo.Tests
             Assert.Contains("https://portal.carrier-portal.example/myfibr/index.aspx?myfibr_ticket=tkt-", page);
             Assert.Contains("username=plainfibre", page);
 
-            var console = Console.Out;
-            var browser = new StringWriter();
-            Console.SetOut(browser);
-            try
-            {
-                phone.Do("go https://portal.carrier-portal.example/myfibr/GetInvoice.aspx?id=7", "go https://www.example.org/");
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            Assert.Contains("Browser opens: https://portal.carrier-portal.example/myfibr/GetInvoice.aspx?id=7", browser.ToString());
-            Assert.Contains("Browser opens: https://www.example.org/", browser.ToString());
+            var browser = phone.Printed("go https://portal.carrier-portal.example/myfibr/GetInvoice.aspx?id=7", "go https://www.example.org/");
+            Assert.Contains("Browser opens: https://portal.carrier-portal.example/myfibr/GetInvoice.aspx?id=7", browser);
+            Assert.Contains("Browser opens: https://www.example.org/", browser);
             Assert.Contains("LorveVoTabs, tab 0 of 2", phone.Do("go https://portal.carrier-mobile.example/"));
 
             phone.Restart();

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Threading;
 using Xunit;
 
@@ -108,18 +106,7 @@ namespace LorveVo.Tests
             Assert.Contains("https://portal.carrier-mobile.example/mymobile/index.aspx?mobile_ticket=tkt-", page);
             Assert.Contains("phonenumber=2425550101", page);
 
-            var console = Console.Out;
-            var browser = new StringWriter();
-            Console.SetOut(browser);
-            try
-            {
-                phone.Do("go https://www.example.org/help");
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            Assert.Contains("Browser opens: https://www.example.org/help", browser.ToString());
+            Assert.Contains("Browser opens: https://www.example.org/help", phone.Printed("go https://www.example.org/help"));
             Assert.Contains("LorveVoTabs, tab 1 of 2", phone.Do("go https://portal.carrier-portal.example/myfibr/index.aspx"));
 
             phone.Restart();

@@ -44,6 +44,25 @@ namespace LorveVo.Tests
             return page;
         }
 
+        /// <summary>
+        /// Runs the commands and gives what they printed, such as the addresses the browser opens.
+        /// </summary>
+        public string Printed(params string[] commands)
+        {
+            var console = Console.Out;
+            var printed = new StringWriter();
+            Console.SetOut(printed);
+            try
+            {
+                Do(commands);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return printed.ToString();
+        }
+
         public void Restart() => Screen = LorveVo.Head.Program.Start();
 
         /// <summary>

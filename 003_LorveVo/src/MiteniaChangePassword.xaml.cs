@@ -107,11 +107,13 @@ namespace LorveVo
                 {
                     this.IsBusy = false;
                     Console.WriteLine(te);
+                    WSHelper.DisplayMessage(this.SnackB, te.Message, WSHelper.MessageType.Error);
                 }
                 catch (Exception ex)
                 {
                     this.IsBusy = false;
                     Console.WriteLine(ex);
+                    WSHelper.DisplayMessage(this.SnackB, ex.Message, WSHelper.MessageType.Error);
                 }
                 finally
                 {

@@ -65,15 +65,16 @@ namespace LorveVo
                 }
                 catch (TimeoutException ex)
                 {
-                    // Exceptions are only logged to the console, so the user sees no banner for a
-                    // failed request.
+                    // Exceptions are logged to the console and shown in the banner.
                     IsBusy = false;
                     System.Console.WriteLine(ex.ToString());
+                    WSHelper.DisplayMessage(SnackB, ex.Message, WSHelper.MessageType.Error);
                 }
                 catch (Exception ex)
                 {
                     IsBusy = false;
                     System.Console.WriteLine(ex.ToString());
+                    WSHelper.DisplayMessage(SnackB, ex.Message, WSHelper.MessageType.Error);
                 }
             }
             this.IsBusy = false;

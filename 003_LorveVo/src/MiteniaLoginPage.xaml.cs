@@ -150,11 +150,13 @@ namespace LorveVo
                 catch (TimeoutException ex) {
                     IsBusy = false;
                     Console.WriteLine(ex.ToString());
+                    WSHelper.DisplayMessage(SnackB, ex.Message, WSHelper.MessageType.Error);
                 }
                 catch (Exception ex)
                 {
                     IsBusy = false;
                     Console.WriteLine(ex.ToString());
+                    WSHelper.DisplayMessage(SnackB, ex.Message, WSHelper.MessageType.Error);
 
                 }
                 finally

@@ -126,11 +126,13 @@ namespace LorveVo
                 {
                     IsBusy = false;
                     Console.WriteLine(ex.ToString());
+                    WSHelper.DisplayMessage(SnackB, ex.Message, WSHelper.MessageType.Error);
                 }
                 catch (Exception ex)
                 {
                     IsBusy = false;
                     Console.WriteLine(ex.ToString());
+                    WSHelper.DisplayMessage(SnackB, ex.Message, WSHelper.MessageType.Error);
                 }
                 finally
                 {
@@ -186,11 +188,13 @@ namespace LorveVo
                 {
                     IsBusy = false;
                     Console.WriteLine(ex.ToString());
+                    WSHelper.DisplayMessage(SnackB, ex.Message, WSHelper.MessageType.Error);
                 }
                 catch (Exception ex)
                 {
                     IsBusy = false;
                     Console.WriteLine(ex.ToString());
+                    WSHelper.DisplayMessage(SnackB, ex.Message, WSHelper.MessageType.Error);
                 }
             }
 

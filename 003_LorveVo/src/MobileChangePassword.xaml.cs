@@ -113,12 +113,14 @@ namespace LorveVo
                 {
                     IsBusy = false;
                     Console.WriteLine(ex.ToString());
+                    WSHelper.DisplayMessage(SnackB, ex.Message, WSHelper.MessageType.Error);
 
                 }
                 catch (Exception ex)
                 {
                     IsBusy = false;
                     Console.WriteLine(ex.ToString());
+                    WSHelper.DisplayMessage(SnackB, ex.Message, WSHelper.MessageType.Error);
                 }
                 finally
                 {

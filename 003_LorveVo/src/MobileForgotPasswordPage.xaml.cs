@@ -74,14 +74,16 @@ namespace LorveVo
 				}
 				catch (TimeoutException TimeOutEx)
 				{
-					// Exceptions are only logged; the user sees no message.
+					// Exceptions are logged and their message shown.
 					IsBusy = false;
 					Console.WriteLine(TimeOutEx.ToString());
+					WSHelper.DisplayMessage(SnackB, TimeOutEx.Message, WSHelper.MessageType.Error);
 				}
 				catch (Exception Ex)
 				{
 					IsBusy = false;
 					Console.WriteLine(Ex.ToString());
+					WSHelper.DisplayMessage(SnackB, Ex.Message, WSHelper.MessageType.Error);
 				}
 			} //End of Loading                
 			IsBusy = false;

@@ -122,15 +122,16 @@ namespace LorveVo
                 }
                 catch (TimeoutException te)
                 {
-                    // Any failure during the check is only written to the console, with no message
-                    // shown to the user.
+                    // Any failure during the check is written to the console and shown to the user.
                     IsBusy = false;
                     Console.WriteLine(te.ToString());
+                    WSHelper.DisplayMessage(SnackB, te.Message, WSHelper.MessageType.Error);
                 }
                 catch (Exception e2)
                 {
                     IsBusy = false;
                     Console.WriteLine(e2.ToString());
+                    WSHelper.DisplayMessage(SnackB, e2.Message, WSHelper.MessageType.Error);
                 }
                 finally
                 {
@@ -190,11 +191,13 @@ namespace LorveVo
                 {
                     IsBusy = false;
                     Console.WriteLine(te.ToString());
+                    WSHelper.DisplayMessage(SnackB, te.Message, WSHelper.MessageType.Error);
                 }
                 catch (Exception e2)
                 {
                     IsBusy = false;
                     Console.WriteLine(e2.ToString());
+                    WSHelper.DisplayMessage(SnackB, e2.Message, WSHelper.MessageType.Error);
                 }
             }
 

@@ -26,6 +26,11 @@ namespace LorveVo.Tests
                 Assert.Contains("SnackBar: Invalid username or password", page);
                 Assert.Contains("SnackBar: username and Password Required", phone.Do("type UsernameEntry", "tap LoginButton"));
             }
+            using (var phone = new Phone())
+            {
+                phone.StopService();
+                Assert.Contains("SnackBar: Connection refused", SignIn(phone, "plainfibre", "fibre201"));
+            }
         }
 
         [Fact]

@@ -86,6 +86,8 @@ namespace LorveVo.Tests
 
         public string Stored(string key) => Xamarin.Essentials.SecureStorage.GetAsync(key).Result;
 
-        public void Dispose() => service.StopAsync().Wait();
+        public void StopService() => service.StopAsync().Wait();
+
+        public void Dispose() => StopService();
     }
 }

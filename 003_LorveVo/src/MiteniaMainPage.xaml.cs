@@ -42,11 +42,11 @@ namespace LorveVo
             this._username = username;
             this._ticket = ticket;
 
-            var encodedtTicket = Uri.EscapeDataString(ticket);
+            var encodedTicket = Uri.EscapeDataString(ticket);
 
             var encodedUsername = username == null ? string.Empty : Uri.EscapeDataString(username);
 
-            var url = "https://" + environment + "/myfibr/index.aspx?myfibr_ticket=" + encodedtTicket + "&username=" + encodedUsername + "&platform=" + Uri.EscapeDataString(Device.RuntimePlatform);
+            var url = "https://" + environment + "/myfibr/index.aspx?myfibr_ticket=" + encodedTicket + "&username=" + encodedUsername + "&platform=" + Uri.EscapeDataString(Device.RuntimePlatform);
 
             this.browser.Navigating += this.WebviewNavigating;
 

@@ -82,9 +82,9 @@ namespace LorveVo
                             var phoneNumber = await SecureStorage.GetAsync("mobile_phonenumber");
                             var tempPass = passwordEntry.Text.Trim();
                             // The trimmed text is what gets saved, matching what was compared.
-                            var updatePassword = WSMobile.UpdateMobilePassword(_ticket, phoneNumber, tempPass);
+                            var updateResponse = WSMobile.UpdateMobilePassword(_ticket, phoneNumber, tempPass);
                             // Code 0 is success. Any other code shows the service's own message.
-                            if (updatePassword.Code == 0)
+                            if (updateResponse.Code == 0)
                             {
                                 WSHelper.DisplayMessage(SnackB, "Passwords Updated", WSHelper.MessageType.Success);
                                 IsBusy = false;
@@ -94,7 +94,7 @@ namespace LorveVo
                             }
                             else
                             {
-                                WSHelper.DisplayMessage(SnackB, updatePassword.Message, WSHelper.MessageType.Error);
+                                WSHelper.DisplayMessage(SnackB, updateResponse.Message, WSHelper.MessageType.Error);
                             }
                         }
                         else

@@ -36,10 +36,10 @@ namespace LorveVo
 					else
 					{
 						string _phoneNumber = phoneNumberEntry.Text.Trim();
-						BigInteger _totalNumber;
+						BigInteger _parsedPhoneNumber;
 						// BigInteger rather than long only checks the trimmed text is numeric; a
 						// leading sign parses too, and only the length check below limits it.
-						if (BigInteger.TryParse(_phoneNumber, out _totalNumber))
+						if (BigInteger.TryParse(_phoneNumber, out _parsedPhoneNumber))
 						{
 							// Entry MaxLength is 10, so with the trim and parse this accepts
 							// exactly ten characters, e.g. "5551234567".

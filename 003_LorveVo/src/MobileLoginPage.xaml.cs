@@ -61,11 +61,11 @@ namespace LorveVo
 
                     string PhoneNumber = phoneNumberEntry.Text.Trim();
 						    string Password = passwordEntry.Text.Trim();
-                    System.Numerics.BigInteger PoneNumberCheck;
+                    System.Numerics.BigInteger PhoneNumberCheck;
                     // BigInteger parsing accepts any length of digits, so the length is checked
                     // separately. The entry's MaxLength of 10 caps the input, but a sign or
                     // surrounding whitespace could still pass TryParse.
-                    if(System.Numerics.BigInteger.TryParse(PhoneNumber, out PoneNumberCheck))
+                    if(System.Numerics.BigInteger.TryParse(PhoneNumber, out PhoneNumberCheck))
                     {
                         if (PhoneNumber.Length == 10)
                         {

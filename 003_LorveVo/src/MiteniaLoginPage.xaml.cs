@@ -17,10 +17,9 @@ namespace LorveVo
 
             try
             {
-                var asyncUsername = SecureStorage.GetAsync("mitenia_username");
                 // This blocks until the stored name is read. If secure storage is unavailable or
                 // empty, the entry keeps no text.
-                UsernameEntry.Text = asyncUsername.Result;
+                UsernameEntry.Text = SecureStorage.GetAsync("mitenia_username").Result;
             }
             catch (Exception e)
             {

@@ -19,8 +19,7 @@ namespace LorveVo
             }
             catch (Exception ex)
             {
-                string message = "ClearMiteniaSecureStorage: " + ex.ToString();
-                Console.WriteLine(message);
+                Console.WriteLine("ClearMiteniaSecureStorage: " + ex.ToString());
             }
         }
     }

@@ -23,8 +23,7 @@ namespace LorveVo
             {
                 // Blocking on Result runs the read synchronously in the constructor. If the read
                 // fails, the entry is left empty and the error is only logged.
-                Task<string> result = SecureStorage.GetAsync("mobile_phonenumber");
-                phoneNumberEntry.Text = result.Result;
+                phoneNumberEntry.Text = SecureStorage.GetAsync("mobile_phonenumber").Result;
             }
             catch (Exception ex)
             {
